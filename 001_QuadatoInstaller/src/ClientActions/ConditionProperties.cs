@@ -5,7 +5,6 @@ using Microsoft.Deployment.WindowsInstaller;
 
 using Quadato.Installer.RegistryData;
 using Quadato.Installer.XmlData;
-using Quadato.Installer.LocalConfigurations;
 using Quadato.Installer.Configurations;
 using Quadato.Installer.Logging;
 

@@ -2,7 +2,6 @@ using System;
 
 using Microsoft.Deployment.WindowsInstaller;
 
-using Quadato.Installer.LocalConfigurations;
 using Quadato.Installer.Logging;
 using Quadato.Installer.Tools;
 

@@ -56,7 +56,8 @@ namespace Quadato.Installer.Configurations
         /// <summary>
         /// Culture names for the languages in sAvailableLangIds, at the same index, with '_'
         /// instead of '-'. Example: "1033" -&gt; culture "en-US" -&gt; "en_US". These are computed
-        /// by the framework and do not read m_LanguageName, so the two can differ for the same ID.
+        /// by the framework and read m_LanguageName only for an ID that the framework does not
+        /// know, so the two can differ for the same ID.
         /// </summary>
         public static string[] sAvailableQuadatoLangNames
         {
@@ -67,12 +68,20 @@ namespace Quadato.Installer.Configurations
                 foreach (string langId in lLangIds)
                 {
                     // Every key must be a decimal integer. Convert.ToInt32 throws FormatException
-                    // otherwise, and GetCultureInfo throws CultureNotFoundException for an ID the
-                    // system does not know.
-                    System.Globalization.CultureInfo langInfo = System.Globalization.CultureInfo.GetCultureInfo(Convert.ToInt32(langId));
-                    // CreateSpecificCulture turns a neutral culture name into a specific one, so
-                    // the result always has a region part.
-                    String name = System.Globalization.CultureInfo.CreateSpecificCulture(langInfo.Name).Name;
+                    // otherwise. An ID the system does not know, such as 1034 (Spanish, traditional
+                    // sort) under Mono, takes its name from m_LanguageName.
+                    String name;
+                    try
+                    {
+                        System.Globalization.CultureInfo langInfo = System.Globalization.CultureInfo.GetCultureInfo(Convert.ToInt32(langId));
+                        // CreateSpecificCulture turns a neutral culture name into a specific one, so
+                        // the result always has a region part.
+                        name = System.Globalization.CultureInfo.CreateSpecificCulture(langInfo.Name).Name;
+                    }
+                    catch (System.Globalization.CultureNotFoundException)
+                    {
+                        name = m_LanguageName[langId];
+                    }
                     name = name.Replace('-', '_');
                     lQuadatoLangNames.Add(name);
                 }

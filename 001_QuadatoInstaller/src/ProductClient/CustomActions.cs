@@ -2,7 +2,6 @@ using Microsoft.Deployment.WindowsInstaller;
 
 using Quadato.Installer.Configurations;
 using Quadato.Installer.ClientActions;
-using Quadato.Installer.LocalConfigurations;
 using Quadato.Installer.Logging;
 using Quadato.Installer.Tools;
 
