@@ -78,6 +78,26 @@ namespace Quadato.Installer.Tests
 		}
 
 		[Fact]
+		public void GetClientData_OmittedPropertiesFallBackToTheRegistry()
+		{
+			string l_Version = Hive.NewVersion();
+			Hive.Write("electric", l_Version, "Properties", "CompanyCode", "ACME", "Measurement", "imperial");
+			Hive.Write("electric", l_Version, "Directories", "UserConfigurationsRoot", @"ESSUSERSETTINGS=C:\Settings\Electric\?",
+				"SystemRoot", @"ESSSYSTEMROOT=C:\QUADATO\Electric\?", "DataRoot", @"ESSDATAROOTINST=C:\O_Data\Electric\?");
+			Session l_Session = new Session("ESSSYSTEMROOT");
+			l_Session["EssRegProductVersion"] = l_Version;
+			l_Session["EssVarianteExternalName"] = "Electric";
+
+			Server.GetClientData(l_Session);
+
+			Assert.Equal(Path.Combine(@"C:\Settings", "Electric") + @"\", l_Session["ESSUSERSETTINGS"]);
+			Assert.Equal(Path.Combine(@"C:\QUADATO", "Electric"), l_Session.GetTargetPath("ESSSYSTEMROOT"));
+			Assert.Equal(Path.Combine(@"C:\O_Data", "Electric") + @"\", l_Session["ESSDATAROOTINST"]);
+			Assert.Equal("ACME", l_Session["ESSCOMPANYCODE"]);
+			Assert.Equal("imperial", l_Session["ESSMEASUREMENT"]);
+		}
+
+		[Fact]
 		public void GetClientData_LogsADirectoryThePackageLacksAndGoesOn()
 		{
 			Session l_Session = new Session("ESSSYSTEMROOT", "SRM_INSTALLCOMMON");
@@ -105,6 +125,12 @@ namespace Quadato.Installer.Tests
 
 			Assert.Equal("1036", l_Session["EssUiLanguages"]);
 			Assert.Equal("DOC;SYM", l_Session["EssDataTypes"]);
+
+			// An omitted property reads as empty and falls back as well.
+			l_Session = new Session();
+			l_Session["EssRegProductVersion"] = l_Version;
+			Server.GetClientConditionProperties(l_Session);
+			Assert.Equal("1031", l_Session["EssUiLanguages"]);
 		}
 
 		[Fact]

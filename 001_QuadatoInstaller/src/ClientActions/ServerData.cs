@@ -96,9 +96,10 @@ namespace Quadato.Installer.ClientActions
             }
             else
             {
-                // Only id "119" assigns "TALL". For any other non-null id, s still holds the UI
-                // language list from above, and that is written as the data types.
+                // Only id "119" assigns "TALL". Any other non-null id passes the data types set
+                // earlier.
                 if (m_VarianteInternalId.CompareTo("119") == 0) s = "TALL";
+                else s = m_Session["EssDataTypes"];
             }
             m_Session["ESS_CMDDATATYPES"] = s;
             lines.Add("Setting cmd-line property ESS_CMDDATATYPES = " + s);

@@ -60,7 +60,7 @@ namespace Quadato.Installer.Data
 
 					if (dic.TryGetValue("Value", out val))
 						{
-						if (m_Overwrite || (val.Length == 0))
+						if (m_Overwrite || String.IsNullOrEmpty(val))
 							{
 							// The old entry is removed as a whole, so attributes not passed again
 							// are lost, not merged.

@@ -248,6 +248,7 @@ namespace Quadato.Installer.RegistryData
 								AddDataToDictionary(name, val);
 							}
 						}
+						regkey.Close();
 					}
 					{
 						// install directories with variant directories
@@ -299,6 +300,7 @@ namespace Quadato.Installer.RegistryData
 									AddDataToDictionary(name, dir);
 								}
 							}
+							regkey.Close();
 						}
 						// Checked after both subkeys of this variant are read, so this variant's
 						// own values are still stored with overwrite on.
@@ -309,7 +311,9 @@ namespace Quadato.Installer.RegistryData
 							}
 					}
 				}
+				quadatoLevelRegKey.Close();
 			}
+			localMachineX64View.Close();
 			m_Logging.Add("End collecting data");
 		}
 	}

@@ -11,7 +11,7 @@ namespace Quadato.Installer.Data
     public class DataList
     {
         /// <summary>
-        /// When false, Add keeps an existing entry unless its stored value is empty.
+        /// When false, Add keeps an existing entry unless its stored value is null or empty.
         /// </summary>
         public bool Overwrite { get { return m_Overwrite; } set { m_Overwrite = value; } }
 
@@ -61,7 +61,7 @@ namespace Quadato.Installer.Data
                     string val = null;
                     if (dataEntry.TryGetValue("Value", out val))
                     {
-                        if (m_Overwrite || (val.Length==0))
+                        if (m_Overwrite || string.IsNullOrEmpty(val))
                         {
                             m_DataList.Remove(key);
                             overwritten = true;

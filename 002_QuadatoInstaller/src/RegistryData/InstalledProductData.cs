@@ -253,6 +253,7 @@ namespace Quadato.Installer.RegistryData
                             }
                             AddDataToDictionary(valuename, val);
                         }
+                        subkey.Close();
                     }
 
                     subkey = localKey32.OpenSubKey(Constants.reg_QuadatoKey + "\\" + ver + "\\" + m_Version + "\\" + Constants.reg_InfoDirectoriesSubkey);
@@ -286,6 +287,7 @@ namespace Quadato.Installer.RegistryData
                             }
                             AddDataToDictionary(valuename, val);
                         }
+                        subkey.Close();
                     }
 
                     // Once the subkey of this package's own product code is seen, later subkeys
@@ -297,7 +299,9 @@ namespace Quadato.Installer.RegistryData
                     }
 
                 }
+                eplankey.Close();
             }
+            localKey32.Close();
             m_Logging.Add("End collecting data");
         }
     }

@@ -86,10 +86,10 @@ namespace Quadato.Installer.ServerActions
         /// <param name="fromCmdLine">true if value is from command line on client side</param>
         private int UpdateProperty(string cmd, string prop, bool fromCmdLine)
         {
-            // A null value leaves the property untouched and yields Initial; "-" also leaves it
-            // untouched but marks it as deliberately not set.
+            // A null or empty value leaves the property untouched and yields Initial; "-" also
+            // leaves it untouched but marks it as deliberately not set.
             string val = cmd;
-            if (val != null)
+            if (!string.IsNullOrEmpty(val))
             {
                 if (val.CompareTo("-") != 0)
                 {

@@ -26,9 +26,9 @@ namespace Quadato.Installer.ServerActions
 
 		Log m_Logout;
 		/// <summary>
-		/// States are returned as int: Initial means the value was null, NotSet means it was "-",
-		/// and Set means it was applied; the ByClient or ByRegistry part tells which source was
-		/// tried.
+		/// States are returned as int: Initial means the value was null or empty, NotSet means it
+		/// was "-", and Set means it was applied; the ByClient or ByRegistry part tells which source
+		/// was tried.
 		/// </summary>
 		public enum PropertyState { Initial, NotSetByClient, SetByClient, NotSetByRegistry, SetByRegistry };
 		List<string> m_messages;
@@ -199,14 +199,14 @@ namespace Quadato.Installer.ServerActions
 
 		/// <summary>
 		/// Sets prop1 and prop2 to the folder with a single trailing backslash, and prop3 to that
-		/// folder plus the product version and x64\Cfg. A null value leaves everything unchanged,
-		/// and "-" means the value was explicitly left unset.
+		/// folder plus the product version and x64\Cfg. A null or empty value leaves everything
+		/// unchanged, and "-" means the value was explicitly left unset.
 		/// </summary>
 		private int UpdateSettingDir(string cmd, string prop1, string prop2, string prop3, bool fromCmdLine, bool append)
 		{
 			string l_CmdLinePath = cmd;
 
-			if (l_CmdLinePath == null)
+			if (string.IsNullOrEmpty(l_CmdLinePath))
 				return (int)PropertyState.Initial;
 
 
@@ -264,7 +264,7 @@ namespace Quadato.Installer.ServerActions
 		{
 			string l_CmdLinePath = cmd;
 
-			if (l_CmdLinePath == null)
+			if (string.IsNullOrEmpty(l_CmdLinePath))
 				return (int)PropertyState.Initial;
 
 			if (0 != l_CmdLinePath.CompareTo("-"))
@@ -388,14 +388,14 @@ namespace Quadato.Installer.ServerActions
 		}
 
 		/// <summary>
-		/// Copies the value into prop unchanged, with no path handling; null gives Initial and "-"
-		/// gives NotSet.
+		/// Copies the value into prop unchanged, with no path handling; null or empty gives Initial
+		/// and "-" gives NotSet.
 		/// </summary>
 		private int UpdateProperty(string cmd, string prop, bool fromCmdLine)
 		{
 			string l_CmdLineValue = cmd;
 
-			if (l_CmdLineValue == null)
+			if (string.IsNullOrEmpty(l_CmdLineValue))
 				return (int)PropertyState.Initial;
 
 			if (0 != l_CmdLineValue.CompareTo("-"))
@@ -423,7 +423,7 @@ namespace Quadato.Installer.ServerActions
 		{
 			string l_CmdLineValue = cmd;
 
-			if (l_CmdLineValue == null)
+			if (string.IsNullOrEmpty(l_CmdLineValue))
 				return (int)PropertyState.Initial;
 
 			if (0 != l_CmdLineValue.CompareTo("-"))

@@ -177,6 +177,7 @@ namespace Quadato.Installer.ServerActions
 			// The file is saved in place with indentation.
 			XmlWriter xwriter = XmlWriter.Create(xmlfilePathname, xsettings);
 			xDoc.Save(xwriter);
+			xwriter.Close();
 
 			m_Logout.WriteLog("End Quadato.Installer.ServerActions.UpdateInstallXml.Update");
 			return true;
@@ -238,8 +239,8 @@ namespace Quadato.Installer.ServerActions
                         l_SharedPath = l_SharedPath.TrimEnd('\\');
 
                     // Shares whose names end in "$" are skipped, and the first share whose path is
-                    // a prefix is used.
-                    if (!l_ShareName.EndsWith("$") && p.StartsWith(l_SharedPath))
+                    // p itself or a parent folder of p is used.
+                    if (!l_ShareName.EndsWith("$") && (p + Path.DirectorySeparatorChar).StartsWith(l_SharedPath + Path.DirectorySeparatorChar))
                     {
                         resPath = p.Replace(l_SharedPath, @"\\" + l_LocalName + @"\" + l_ShareName);
                         break;

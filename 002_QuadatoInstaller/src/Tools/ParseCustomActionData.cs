@@ -17,7 +17,7 @@ namespace Quadato.Installer.Tools
             {
                 // Splitting at =" and "+space gives alternating key and value tokens; only the
                 // last value keeps its closing quote, trimmed below.
-                string[] tokens = toParse.Split(new string[] { "=\"", "\" " }, StringSplitOptions.None);
+                string[] tokens = toParse.TrimEnd().Split(new string[] { "=\"", "\" " }, StringSplitOptions.None);
                 
                 for (int i=0; i<tokens.Count(); i+=2)
                 {
@@ -25,9 +25,8 @@ namespace Quadato.Installer.Tools
                     {
                         tokens[i + 1] = tokens[i + 1].TrimEnd(new char[] { '\"' });
                     }
-                    // An odd token count makes tokens[i+1] throw, and a repeated key throws on
-                    // Add.
-                    m_CAData.Add(tokens[i], tokens[i+1]);
+                    // A repeated key keeps its last value.
+                    m_CAData[tokens[i]] = tokens[i+1];
                 }
             }
         }
