@@ -229,19 +229,19 @@ namespace Quadato.Installer.RegistryData
             m_DataDictionary.Overwrite = true;
 
             string actualproductcode = "";
-            RegistryKey localKey32 = Microsoft.Win32.RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+            RegistryKey localMachineX64View = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
 
-            RegistryKey eplankey = localKey32.OpenSubKey(Constants.reg_QuadatoKey);
-            if (eplankey != null)
+            RegistryKey quadatoLevelRegKey = localMachineX64View.OpenSubKey(Constants.reg_QuadatoKey);
+            if (quadatoLevelRegKey != null)
             {
-                foreach (string ver in eplankey.GetSubKeyNames())
+                foreach (string variantRegKey in quadatoLevelRegKey.GetSubKeyNames())
                 {
                     RegistryKey subkey;
-                    subkey = localKey32.OpenSubKey(Constants.reg_QuadatoKey + "\\" + ver + "\\" + m_Version + "\\" + Constants.reg_InfoPropertiesSubkey);
+                    subkey = localMachineX64View.OpenSubKey(Constants.reg_QuadatoKey + "\\" + variantRegKey + "\\" + m_Version + "\\" + Constants.reg_InfoPropertiesSubkey);
                     if (subkey != null)
                     {
 
-                        m_Logging.Add("Evaluating registry path " + Constants.reg_QuadatoKey + "\\" + ver + "\\" + m_Version + "\\" + Constants.reg_InfoPropertiesSubkey);
+                        m_Logging.Add("Evaluating registry path " + Constants.reg_QuadatoKey + "\\" + variantRegKey + "\\" + m_Version + "\\" + Constants.reg_InfoPropertiesSubkey);
                         foreach (string valuename in subkey.GetValueNames())
                         {
                             // GetValue on a name from GetValueNames is expected to return a value;
@@ -256,10 +256,10 @@ namespace Quadato.Installer.RegistryData
                         subkey.Close();
                     }
 
-                    subkey = localKey32.OpenSubKey(Constants.reg_QuadatoKey + "\\" + ver + "\\" + m_Version + "\\" + Constants.reg_InfoDirectoriesSubkey);
+                    subkey = localMachineX64View.OpenSubKey(Constants.reg_QuadatoKey + "\\" + variantRegKey + "\\" + m_Version + "\\" + Constants.reg_InfoDirectoriesSubkey);
                     if (subkey != null)
                     {
-                        m_Logging.Add("Evaluating registry path " + Constants.reg_QuadatoKey + "\\" + ver + "\\" + m_Version + "\\" + Constants.reg_InfoDirectoriesSubkey);
+                        m_Logging.Add("Evaluating registry path " + Constants.reg_QuadatoKey + "\\" + variantRegKey + "\\" + m_Version + "\\" + Constants.reg_InfoDirectoriesSubkey);
                         char[] cutchar = { '=', '?' };
                         foreach (string valuename in subkey.GetValueNames())
                         {
@@ -299,9 +299,9 @@ namespace Quadato.Installer.RegistryData
                     }
 
                 }
-                eplankey.Close();
+                quadatoLevelRegKey.Close();
             }
-            localKey32.Close();
+            localMachineX64View.Close();
             m_Logging.Add("End collecting data");
         }
     }
