@@ -56,10 +56,10 @@ namespace Quadato.Installer.ServerActions
 			m_Logout.WriteLog(". EssProductIconName = " + l_Productname);
 			m_Logout.WriteLog(". ApiHelpUrl = " + l_ApiHelpUrl);
 
-			string l_IconPath = Path.Combine(l_QuadatoDir, "Quadato.exe");
+			string l_TargetPath = Path.Combine(l_QuadatoDir, "Quadato.exe");
 			if (l_ApiHelpUrl != null && l_ApiHelpUrl.Length > 0)
 			{
-				l_IconPath = l_ApiHelpUrl;
+				l_TargetPath = l_ApiHelpUrl;
 			}
 
 			//update desktop shortcut
@@ -67,9 +67,8 @@ namespace Quadato.Installer.ServerActions
 
 			if (File.Exists(l_Pathname))
 			{
-				var lnkFileObj = shell.CreateShortcut(l_Pathname);
-				IWshShortcut shortcut = (IWshShortcut)lnkFileObj;
-				shortcut.TargetPath = l_IconPath;
+				IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(l_Pathname);
+				shortcut.TargetPath = l_TargetPath;
 				shortcut.Save();
 			}
 
@@ -78,9 +77,8 @@ namespace Quadato.Installer.ServerActions
 
 			if (File.Exists(l_Pathname))
 			{
-				var lnkFileObj = shell.CreateShortcut(l_Pathname);
-				IWshShortcut shortcut = (IWshShortcut)lnkFileObj;
-				shortcut.TargetPath = l_IconPath;
+				IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(l_Pathname);
+				shortcut.TargetPath = l_TargetPath;
 				shortcut.Save();
 			}
 
