@@ -105,15 +105,15 @@ namespace Quadato.Installer.ServerActions
 			xDoc.Load(@xmlfilePathname);
 			XmlNode rootNode = xDoc.DocumentElement;
 
-			foreach (KeyValuePair<string, List<string>> l_PatchTable in PatchTable.sGetTable())
+			foreach (KeyValuePair<string, List<string>> l_PatchEntry in PatchTable.sGetTable())
 			{
 				string val = null;
-				// Every PatchTable entry has at least four items: a key mode, a post-function, an
+				// Every PatchTable entry has at least four items: a mode, a post-function, an
 				// XPath, and a value spec as "Kind:args". The args are separated by ";".
-				string[] tmpKey = l_PatchTable.Value[0].Split(new char[] { ':' }, 2);
-				string[] tmpFun = l_PatchTable.Value[1].Split(new char[] { ':' }, 2);
-				string tmpPath = l_PatchTable.Value[2].Replace("%EssProductVersionXml%", m_EssProductVersionXml);
-				string[] tmpVal = l_PatchTable.Value[3].Split(new char[] { ':' }, 2);
+				string[] tmpMode = l_PatchEntry.Value[0].Split(new char[] { ':' }, 2);
+				string[] tmpFun = l_PatchEntry.Value[1].Split(new char[] { ':' }, 2);
+				string tmpPath = l_PatchEntry.Value[2].Replace("%EssProductVersionXml%", m_EssProductVersionXml);
+				string[] tmpVal = l_PatchEntry.Value[3].Split(new char[] { ':' }, 2);
 
 				switch (tmpVal[0])
 				{
@@ -126,7 +126,7 @@ namespace Quadato.Installer.ServerActions
 						val = val.TrimEnd('\\');
 						break;
 					case "Function":
-						val = GetCallFuction(tmpVal[1].Split(new char[] { ';' }));
+						val = GetCallFunction(tmpVal[1].Split(new char[] { ';' }));
 						break;
 					default:
 						// For an unknown value kind, val stays null, and a Replace post-function
@@ -138,8 +138,7 @@ namespace Quadato.Installer.ServerActions
 				{
 					case "Replace":
 						string[] tmp = tmpFun[1].Split(new char[] { ';' });
-						string[] torep;
-						torep = Substitute(tmp).ToArray();
+						string[] torep = Substitute(tmp).ToArray();
 						// Replace uses the first two substituted args as the old text and the new
 						// text.
 						val = val.Replace(torep[0], torep[1]);
@@ -159,7 +158,7 @@ namespace Quadato.Installer.ServerActions
 					{
 						nodeVal.InnerText = val;
 					}
-					else if (0 == tmpKey[1].CompareTo("ChangeOrCreate"))
+					else if (0 == tmpMode[1].CompareTo("ChangeOrCreate"))
 					{
 						// Create ValTag
 						XmlElement elValtag = xDoc.CreateElement("Val");
@@ -172,7 +171,7 @@ namespace Quadato.Installer.ServerActions
 
 			m_Logout.WriteLog(m_messages);
 
-			XmlWriterSettings xsettings = new System.Xml.XmlWriterSettings();
+			XmlWriterSettings xsettings = new XmlWriterSettings();
 			xsettings.Indent = true;
 			// The file is saved in place with indentation.
 			XmlWriter xwriter = XmlWriter.Create(xmlfilePathname, xsettings);
@@ -183,7 +182,7 @@ namespace Quadato.Installer.ServerActions
 			return true;
 		}
 
-		private string GetCallFuction(string[] f)
+		private string GetCallFunction(string[] f)
 		{
 			string retVal = string.Empty;
 
@@ -226,8 +225,8 @@ namespace Quadato.Installer.ServerActions
                 return resPath;
 
             // Works only for Path shortened beginning with a localpath which is shared
-            string l_LocalName = System.Environment.MachineName;
-            using (System.Management.ManagementClass l_mc = new System.Management.ManagementClass(@"\\" + l_LocalName + @"\root\cimv2", "Win32_Share", new System.Management.ObjectGetOptions()))
+            string l_LocalName = Environment.MachineName;
+            using (ManagementClass l_mc = new ManagementClass(@"\\" + l_LocalName + @"\root\cimv2", "Win32_Share", new ObjectGetOptions()))
             {
                 foreach (ManagementObject l_mo in l_mc.GetInstances())
                 {
@@ -254,15 +253,11 @@ namespace Quadato.Installer.ServerActions
         }
 		private string GetValue(string[] v)
 		{
-			List<string> s = Substitute(v);
-			string retval = string.Join("", s.ToArray());
-			return retval;
+			return string.Join("", Substitute(v).ToArray());
 		}
 		private string GetPath(string[] v)
 		{
-			List<string> s = Substitute(v);
-			string retpath = Path.Combine(s.ToArray());
-			return retpath;
+			return Path.Combine(Substitute(v).ToArray());
 		}
 		private List<string> Substitute(string[] v)
 		{
