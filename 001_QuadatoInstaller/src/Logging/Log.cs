@@ -12,7 +12,7 @@ internal class Log
 	/// Every line written through this log is prefixed with "Quadato" and the tag, e.g. "Quadato
 	/// (c) Adding key ...".
 	/// </summary>
-	public Log(Microsoft.Deployment.WindowsInstaller.Session session, string cs = "(c)")
+	public Log(Session session, string cs = "(c)")
 		{
 		m_Session = session;
 		m_ClientServer = cs;

@@ -360,7 +360,7 @@ namespace Quadato.Installer.XmlData
 			string path = "c:";
 			try
 				{
-				path = System.Environment.GetEnvironmentVariable(env);
+				path = Environment.GetEnvironmentVariable(env);
 				}
 			catch { }
 			if (string.IsNullOrEmpty(path))

@@ -15,12 +15,12 @@ namespace Quadato.Installer.Data
         /// </summary>
         public bool Overwrite { get { return m_Overwrite; } set { m_Overwrite = value; } }
 
-        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> m_DataList = null;
+        private Dictionary<string, Dictionary<string, string>> m_DataList = null;
         private bool m_Overwrite = true;
 
         public DataList()
         {
-            m_DataList = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>();
+            m_DataList = new Dictionary<string, Dictionary<string, string>>();
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Quadato.Installer.Data
         public bool Add(string key, string value, string availability=null, string visibility=null, string maxpath=null, string exported=null)
         {
             bool overwritten = false;
-            System.Collections.Generic.Dictionary<string, string> dataEntry = null;
+            Dictionary<string, string> dataEntry = null;
             try
             {
                 // An existing entry without a "Value" attribute is never replaced.
@@ -73,7 +73,7 @@ namespace Quadato.Installer.Data
                 dataEntry = null;
                 if (!m_DataList.TryGetValue(key, out dataEntry))
                 {
-                    dataEntry = new System.Collections.Generic.Dictionary<string, string>();
+                    dataEntry = new Dictionary<string, string>();
                     dataEntry.Add("Value", value);
                     if (availability != null)
                     {
@@ -107,7 +107,7 @@ namespace Quadato.Installer.Data
         public string Value(string key)
         {
             string value = null;
-            System.Collections.Generic.Dictionary<string, string> dataEntry = null;
+            Dictionary<string, string> dataEntry = null;
             try
             {
                 if (m_DataList.TryGetValue(key, out dataEntry))
@@ -124,7 +124,7 @@ namespace Quadato.Installer.Data
         public string Visibility(string key)
         {
             string visibility = null;
-            System.Collections.Generic.Dictionary<string, string> dataEntry = null;
+            Dictionary<string, string> dataEntry = null;
             try
             {
                 if (m_DataList.TryGetValue(key, out dataEntry))
@@ -141,7 +141,7 @@ namespace Quadato.Installer.Data
         public string MaxPath(string key)
         {
             string maxpath = null;
-            System.Collections.Generic.Dictionary<string, string> dataEntry = null;
+            Dictionary<string, string> dataEntry = null;
             try
             {
                 if (m_DataList.TryGetValue(key, out dataEntry))
@@ -158,7 +158,7 @@ namespace Quadato.Installer.Data
         public string Exported(string key)
         {
             string exported = null;
-            System.Collections.Generic.Dictionary<string, string> dataEntry = null;
+            Dictionary<string, string> dataEntry = null;
             try
             {
                 if (m_DataList.TryGetValue(key, out dataEntry))

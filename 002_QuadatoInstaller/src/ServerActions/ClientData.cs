@@ -223,7 +223,7 @@ namespace Quadato.Installer.ServerActions
 				{
 					if (append)
 					{
-						l_CmdLinePath = System.IO.Path.Combine(l_CmdLinePath, l_Variante);
+						l_CmdLinePath = Path.Combine(l_CmdLinePath, l_Variante);
 					}
 				}
 
@@ -238,7 +238,7 @@ namespace Quadato.Installer.ServerActions
 
 
 				// For example, "D:\Set\" with version "V1" becomes "D:\Set\V1\x64\Cfg\".
-				l_CmdLinePath = System.IO.Path.Combine(l_CmdLinePath, m_Session["EssRegProductVersion"], "x64\\Cfg");
+				l_CmdLinePath = Path.Combine(l_CmdLinePath, m_Session["EssRegProductVersion"], "x64\\Cfg");
 				l_CmdLinePath = l_CmdLinePath.TrimEnd('\\') + "\\";
 				m_Session[prop3] = l_CmdLinePath;
 
@@ -278,7 +278,7 @@ namespace Quadato.Installer.ServerActions
 				{
 					if (append)
 					{
-						l_CmdLinePath = System.IO.Path.Combine(l_CmdLinePath, l_Variante);
+						l_CmdLinePath = Path.Combine(l_CmdLinePath, l_Variante);
 					}
 				}
 
@@ -328,7 +328,7 @@ namespace Quadato.Installer.ServerActions
 						string l_AppPath = string.Empty;
 						try
 						{
-							l_AppPath = System.IO.Path.Combine(l_ConfigRoot, Constants.pathApp_Platform);
+							l_AppPath = Path.Combine(l_ConfigRoot, Constants.pathApp_Platform);
 							m_Session.SetTargetPath("SHC_PLATFORM", l_AppPath);
 							m_messages.Add("Setting target path SHC_PLATFORM = " + l_AppPath);
 						}
@@ -338,7 +338,7 @@ namespace Quadato.Installer.ServerActions
 						}
 						try
 						{
-							l_AppPath = System.IO.Path.Combine(l_ConfigRoot, Constants.pathApp_SetupManager);
+							l_AppPath = Path.Combine(l_ConfigRoot, Constants.pathApp_SetupManager);
 							m_Session.SetTargetPath("SRM_INSTALLCOMMON", l_AppPath);
 							m_messages.Add("Setting target path SRM_INSTALLCOMMON = " + l_AppPath);
 						}
@@ -348,7 +348,7 @@ namespace Quadato.Installer.ServerActions
 						}
 						try
 						{
-							l_AppPath = System.IO.Path.Combine(l_ConfigRoot, Constants.pathApp_DownloadManager);
+							l_AppPath = Path.Combine(l_ConfigRoot, Constants.pathApp_DownloadManager);
 							m_Session.SetTargetPath("SRM_DOWNLOADCOMMON", l_AppPath);
 							m_messages.Add("Setting target path SRM_DOWNLOADCOMMON = " + l_AppPath);
 						}
