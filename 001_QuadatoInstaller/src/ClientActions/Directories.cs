@@ -82,7 +82,7 @@ namespace Quadato.Installer.ClientActions
                 // manager path.
                 if (SetupType.sIs("Help", ivariante) || SetupType.sIs("Gui", ivariante))
                 {
-                    s = Path.Combine(s, "Platform");
+                    s = Path.Combine(s, Configurations.Constants.pathApp_Platform);
                 }
                 else
                 {
