@@ -39,7 +39,7 @@ namespace Quadato.Installer.Configurations
         /// <summary>
         /// feature release dependencies with their dat feature
         /// </summary>
-        private static Dictionary<string, string> m_DataFeatureReleseFlags = new Dictionary<string, string>
+        private static Dictionary<string, string> m_DataFeatureReleaseFlags = new Dictionary<string, string>
         {
           {"ADM","DADM"},
           {"DOC","DDOC"},

@@ -287,10 +287,10 @@ namespace Quadato.Installer.RegistryData
 									dir = dir.TrimEnd(delDirectory);
 									if ( m_CutLastDirectory.Contains(name) )
 										{
-										int lenDir = dir.LastIndexOf('\\');
-										if (lenDir >= 0)
+										int lastbackslash = dir.LastIndexOf('\\');
+										if (lastbackslash >= 0)
 											{
-											dir = dir.Substring(0, lenDir);
+											dir = dir.Substring(0, lastbackslash);
 											}
 										}
 									}
