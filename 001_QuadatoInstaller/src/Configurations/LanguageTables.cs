@@ -173,12 +173,12 @@ namespace Quadato.Installer.Configurations
         public static string sLanguageNames(string keys)
         {
             string allNames = string.Empty;
-            string[] lines = keys.Split(';');
-            foreach (string line in lines)
+            string[] ids = keys.Split(';');
+            foreach (string id in ids)
             {
                 // Regional IDs are folded before the name lookup. As a result, only names of
                 // supported languages appear in the output, never regional ones such as "de_CH".
-                string key = sQuadatoLanguage(line);
+                string key = sQuadatoLanguage(id);
                 // The separator is added before every part except the first, so there is no
                 // trailing ';'.
                 if (allNames.Length > 0)
