@@ -102,7 +102,7 @@ namespace Quadato.Installer.ServerActions
 			// With a null resolver, external DTDs and entities are not fetched when the file is
 			// loaded.
 			xDoc.XmlResolver = null;
-			xDoc.Load(@xmlfilePathname);
+			xDoc.Load(xmlfilePathname);
 			XmlNode rootNode = xDoc.DocumentElement;
 
 			foreach (KeyValuePair<string, List<string>> l_PatchEntry in PatchTable.sGetTable())
@@ -206,8 +206,8 @@ namespace Quadato.Installer.ServerActions
 					break;
 				case "DefaultQuadatoLanguage":
 					string langId = SubstituteElement(f[1]).Split(new char[] {';'}).First();
-					var l_LangName = LanguageTables.sQuadatoLanguage(langId);
-					retVal = LanguageTables.sLanguageName(l_LangName, false);
+					var l_QuadatoLangId = LanguageTables.sQuadatoLanguage(langId);
+					retVal = LanguageTables.sLanguageName(l_QuadatoLangId, false);
 					break;
 			}
 			return retVal;
