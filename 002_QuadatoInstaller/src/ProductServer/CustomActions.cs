@@ -25,9 +25,9 @@ namespace Quadato.Installer.ProductServer
 		public static ActionResult GetClientData(Session session)
 		{
 			// false selects the package variante rather than Platform.sVariante.
-			ClientData l_GetClientData = new ClientData(session, false);
+			ClientData l_ClientData = new ClientData(session, false);
 
-			if (l_GetClientData.Get())
+			if (l_ClientData.Get())
 			{
 				return ActionResult.Success;
 			}
